@@ -1,0 +1,7 @@
+namespace Polybrush {
+
+	public interface z_IValid
+	{
+		bool valid { get; }
+	}
+}
