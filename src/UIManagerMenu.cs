@@ -1828,7 +1828,7 @@ public class UIManagerMenu : MonoBehaviour {
 	public void leaderbordgoster(){
 		Analytics.Instance.sendSystemInfoEvent("clicks","leaderboardbutton",null,-1);
 		if(GooglePlayConnection.State == GPConnectionState.STATE_CONNECTED) {
-			Singleton<GooglePlayManager>.Instance.ShowLeaderBoardById("LEADERBOARD_ID_PLACEHOLDER");
+			Singleton<GooglePlayManager>.Instance.ShowLeaderBoardById(GPGSIds.leaderboard_top_speed);
 		}else{
 			AdmobAds.Instance.GooglePlayBaglan();
 		}

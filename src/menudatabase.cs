@@ -242,8 +242,8 @@ if(int.Parse(kayitlidegerler[hangiaraba].Substring(4,2))== int.Parse(sondegerler
 
 		// panel1-3 scale to the car's maximums, panel4-6 to its current values, both over 60.
 		panel1transform.localScale = new Vector3((float.Parse(sondegerler[kacinciaraba].ToString().Substring(0,2))/60.0f),.85f,1f);
-		panel2transform.localScale = new Vector3((float.Parse(sondegerler[kacinciaraba].ToString().Substring(4,2))/60.0f),.85f,1f);
-		panel3transform.localScale = new Vector3((float.Parse(sondegerler[kacinciaraba].ToString().Substring(2,2))/60.0f),.85f,1f);
+		panel2transform.localScale = new Vector3((float.Parse(sondegerler[kacinciaraba].ToString().Substring(2,2))/60.0f),.85f,1f);
+		panel3transform.localScale = new Vector3((float.Parse(sondegerler[kacinciaraba].ToString().Substring(4,2))/60.0f),.85f,1f);
 
 		panel4transform.localScale = new Vector3((float.Parse(kayitlidegerler[kacinciaraba].Substring(0,2))/60.0f),.85f,1f);
 		panel5transform.localScale = new Vector3((float.Parse(kayitlidegerler[kacinciaraba].Substring(2,2))/60.0f),.85f,1f);

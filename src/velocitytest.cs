@@ -398,7 +398,7 @@ public class velocitytest : MonoBehaviour {
                     if (topspeeddegistimi)
                     {
                         PlayerPrefs.SetInt("topspeed", topspeedyeni);
-                        GooglePlayManager.Instance.SubmitScoreById("YOUR_LEADERBOARD_ID", topspeedyeni, string.Empty);
+                        GooglePlayManager.Instance.SubmitScoreById(GPGSIds.leaderboard_top_speed, topspeedyeni, string.Empty);
                     }
                     surebittimi = true;
                     StartCoroutine(gameovermenu());
@@ -414,7 +414,7 @@ public class velocitytest : MonoBehaviour {
                     if (topspeeddegistimi)
                     {
                         PlayerPrefs.SetInt("topspeed", topspeedyeni);
-                        GooglePlayManager.Instance.SubmitScoreById("YOUR_LEADERBOARD_ID", topspeedyeni, string.Empty);
+                        GooglePlayManager.Instance.SubmitScoreById(GPGSIds.leaderboard_top_speed, topspeedyeni, string.Empty);
                     }
                     surebittimi = true;
                     StartCoroutine(multiplayergameovermenu());
@@ -445,7 +445,7 @@ public class velocitytest : MonoBehaviour {
                     if (topspeeddegistimi)
                     {
                         PlayerPrefs.SetInt("topspeed", topspeedyeni);
-                        GooglePlayManager.Instance.SubmitScoreById("YOUR_LEADERBOARD_ID", topspeedyeni, string.Empty);
+                        GooglePlayManager.Instance.SubmitScoreById(GPGSIds.leaderboard_top_speed, topspeedyeni, string.Empty);
                     }
                     finishmi = true;
                     StartCoroutine(gameovermenu());
@@ -473,7 +473,7 @@ public class velocitytest : MonoBehaviour {
                     if (topspeeddegistimi)
                     {
                         PlayerPrefs.SetInt("topspeed", topspeedyeni);
-                        GooglePlayManager.Instance.SubmitScoreById("YOUR_LEADERBOARD_ID", topspeedyeni, string.Empty);
+                        GooglePlayManager.Instance.SubmitScoreById(GPGSIds.leaderboard_top_speed, topspeedyeni, string.Empty);
                     }
                     // The room is left before comparing positions, so the opponent's last reported
                     // z decides the result. Finishing behind that value counts as a loss.
@@ -737,7 +737,7 @@ public class velocitytest : MonoBehaviour {
                 if (!kazami && topspeeddegistimi)
                 {
                     PlayerPrefs.SetInt("topspeed", topspeedyeni);
-                    GooglePlayManager.Instance.SubmitScoreById("YOUR_LEADERBOARD_ID", topspeedyeni, string.Empty);
+                    GooglePlayManager.Instance.SubmitScoreById(GPGSIds.leaderboard_top_speed, topspeedyeni, string.Empty);
                 }
                 kazami = true;
                 StartCoroutine(gameovermenu());
