@@ -12,11 +12,35 @@ public abstract class GameTest : IDisposable
 {
     protected GameTest()
     {
-        Host.Start();
+        Restart();
+    }
+
+    /// <summary>Starts the game as a fresh process would, with these values saved.</summary>
+    protected static void Restart(params (string key, object value)[] saved)
+    {
+        Host.Start(() => Save(saved));
         // Statics of the game's scripts outlive a scene, as in Unity; a fresh start has these.
         UIManagerMenu.hangiaraba = 1;
         multiplayeryeni.multiplayerbasladimi = false;
         UnityEngine.Random.InitState(7);
+    }
+
+    /// <summary>Starts again with these saved values, then runs the splash into the menu.</summary>
+    protected static UIManagerMenu ToMenu(params (string key, object value)[] saved)
+    {
+        if (saved.Length > 0) Restart(saved);
+        Run("wait 3.1");
+        return Active<UIManagerMenu>();
+    }
+
+    protected static void Save(params (string key, object value)[] saved)
+    {
+        foreach (var (key, value) in saved)
+        {
+            if (value is int i) PlayerPrefs.SetInt(key, i);
+            else if (value is float f) PlayerPrefs.SetFloat(key, f);
+            else PlayerPrefs.SetString(key, (string)value);
+        }
     }
 
     protected static void Run(params string[] lines)

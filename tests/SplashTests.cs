@@ -25,12 +25,7 @@ public class SplashTests : GameTest
     [Fact]
     public void ARestartKeepsTheSavedProgressAndControls()
     {
-        Host.Start(() =>
-        {
-            PlayerPrefs.SetInt("kacinciharitaacik", 4);
-            PlayerPrefs.SetInt("kontrolsensor", 1);
-        });
-        Run("wait 3.1");
+        ToMenu(("kacinciharitaacik", 4), ("kontrolsensor", 1));
         Assert.Equal(4, PlayerPrefs.GetInt("kacinciharitaacik"));
         Assert.Equal(1, PlayerPrefs.GetInt("kontrolsensor"));
         Assert.Equal("3", Active<UIManagerMenu>().gpskacincisehir.text);
