@@ -1015,6 +1015,7 @@ public class velocitytest : MonoBehaviour {
     } 
     public void pausemainmenu()
     {
+        Time.timeScale = 1;
         if (videoizledimi)
         {
             AdmobAds.Instance.rewardedyukle();
