@@ -23,8 +23,8 @@ public static class Scenes
     /// <summary>A city's length in km: 1 for the six cities of the first country, one more for each next country.</summary>
     public static int CityKm(int city) { return 1 + (city - 1) / 6; }
 
-    /// <summary>A city's time in seconds: more for longer cities, less for later ones in a country.</summary>
-    public static int CitySeconds(int city) { return 40 + 20 * CityKm(city) - 3 * ((city - 1) % 6); }
+    /// <summary>A city's time in seconds: a minute a km and one more, less for later cities in a country.</summary>
+    public static int CitySeconds(int city) { return 60 + 60 * CityKm(city) - 5 * ((city - 1) % 6); }
 
     public static void Register()
     {

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -32,6 +33,23 @@ public abstract class GameTest : IDisposable
         Run("wait 3.1");
         return Active<UIManagerMenu>();
     }
+
+    /// <summary>From the menu, races city 1; traffic then follows a fixed seed.</summary>
+    protected static velocitytest ToRace(params (string key, object value)[] saved)
+    {
+        ToMenu(saved);
+        Run("UIManagerMenu.citybuttons 1", "wait 3.1");
+        UnityEngine.Random.InitState(24);
+        return Active<velocitytest>();
+    }
+
+    /// <summary>A private field of a script, where nothing shows it.</summary>
+    protected static T Field<T>(object script, string name)
+    {
+        return (T)script.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(script);
+    }
+
+    protected static float Speed(velocitytest car) { return car.GetComponent<Rigidbody>().velocity.z * 3.6f; }
 
     protected static void Save(params (string key, object value)[] saved)
     {
