@@ -74,7 +74,7 @@ namespace UnityEngine
 
         public static int Scene { get; private set; } = -1;
 
-        public static int FrameCount { get; private set; }
+        static int frameCount;
 
         class InvokeEntry
         {
@@ -105,7 +105,7 @@ namespace UnityEngine
             loads.Clear();
             Errors.Clear();
             Scene = -1;
-            FrameCount = 0;
+            frameCount = 0;
             Time.now = 0;
             Time.timeScale = 1f;
             PlayerPrefs.DeleteAll();
@@ -150,7 +150,7 @@ namespace UnityEngine
 
         public static void Frame()
         {
-            FrameCount++;
+            frameCount++;
             Time.now += Time.deltaTime;
             AwakeAndStart();
             if (Time.timeScale > 0)
@@ -286,7 +286,7 @@ namespace UnityEngine
                 return;
             }
             object yielded = co.routine.Current;
-            co.yieldedFrame = FrameCount;
+            co.yieldedFrame = frameCount;
             co.endOfFrame = yielded is WaitForEndOfFrame;
             co.resumeAt = yielded is WaitForSeconds wait ? Time.now + wait.seconds : Time.now;
         }
@@ -302,7 +302,7 @@ namespace UnityEngine
                     continue;
                 }
                 if (co.endOfFrame != endOfFrame) continue;
-                if (!endOfFrame && (co.yieldedFrame == FrameCount || Time.now < co.resumeAt - 1e-6)) continue;
+                if (!endOfFrame && (co.yieldedFrame == frameCount || Time.now < co.resumeAt - 1e-6)) continue;
                 Step(co);
                 if (co.done) coroutines.Remove(co);
             }

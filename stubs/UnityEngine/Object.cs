@@ -65,8 +65,6 @@ namespace UnityEngine
 
         public Transform transform { get; private set; }
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name, params Type[] components)
         {
             this.name = name;
@@ -237,7 +235,7 @@ namespace UnityEngine
             if (value != null) value.children.Add(this);
         }
 
-        public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
+        internal Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
 
         public Vector3 localPosition { get { return local; } set { local = value; } }
 

@@ -45,8 +45,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider;
-        public Vector3 point;
-        public float distance;
     }
 
     public class Collision
@@ -105,7 +103,7 @@ namespace UnityEngine
                 }
                 if (miss || enter >= best) continue;
                 best = enter;
-                hitInfo = new RaycastHit { collider = box, distance = enter, point = origin + dir * enter };
+                hitInfo = new RaycastHit { collider = box };
             }
             return hitInfo.collider != null;
         }

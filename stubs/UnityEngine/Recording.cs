@@ -87,8 +87,6 @@ namespace UnityEngine
         public float pitch = 1f;
         public bool mute;
         public bool isPlaying;
-        /// <summary>The last clip played with PlayOneShot.</summary>
-        public AudioClip lastOneShot;
 
         public void Play() { isPlaying = true; }
 
@@ -96,7 +94,7 @@ namespace UnityEngine
 
         public void Pause() { isPlaying = false; }
 
-        public void PlayOneShot(AudioClip clip, float volumeScale) { lastOneShot = clip; }
+        public void PlayOneShot(AudioClip clip, float volumeScale) { }
     }
 
     public class ParticleSystem : Component
