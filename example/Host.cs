@@ -124,8 +124,17 @@ public static class Host
             return;
         }
         int next = 0;
-        object[] values = m.GetParameters().Select(p => p.ParameterType == typeof(PointerEventData)
-            ? new PointerEventData() : Convert.ChangeType(args[next++], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
+        object[] values;
+        try
+        {
+            values = m.GetParameters().Select(p => p.ParameterType == typeof(PointerEventData)
+                ? new PointerEventData() : Convert.ChangeType(args[next++], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
+        }
+        catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException)
+        {
+            output.AppendLine("  " + method + " takes " + string.Join(", ", m.GetParameters().Select(p => p.ParameterType.Name)));
+            return;
+        }
         try
         {
             m.Invoke(target, values);
