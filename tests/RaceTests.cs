@@ -173,7 +173,11 @@ public class RaceTests : GameTest
         velocitytest car = ToRace();
         Run("oyungazui.OnPointerDown", "wait 2", "oyungazui.OnPointerUp");
         GameObject bumped = Stage(car, 0, 4.4f, Speed(car) / 3.6f - 4);
-        Run("wait 1");
+        Vector3 rest = car.kameralar[0].transform.localPosition;
+        Run("wait 0.1");
+        Assert.NotEqual(rest, car.kameralar[0].transform.localPosition);
+        Run("wait 0.9");
+        Assert.Equal(rest, car.kameralar[0].transform.localPosition);
         Assert.False(Field<bool>(car, "kazami"));
         Assert.True(bumped.GetComponent<Rigidbody>().velocity.z < 10f);
         Assert.True(Active<trafikolusturma>().aracisiklari[4 * Index(bumped)].activeSelf);
