@@ -1123,6 +1123,7 @@ public class UIManagerMenu : MonoBehaviour {
 					}
 				}
 			} else {
+				aracrenkleristring = "00000000";
 				for (int i=0; i<8; i++) {
 					aracrenkleriacikolanlar [i] = 0;
 					renkkilitleri [i].SetActive (true);

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Sits on each race camera. Shake(amount) moves the camera's local position by up to amount on
-/// each axis every frame for shakeDuration seconds, then puts it back where it was.
+/// Sits on each race camera. Shake(amount) moves the camera's local position by up to amount along
+/// x and y every frame for shakeDuration seconds, then puts it back where it was.
 /// </summary>
 public class camerashake : MonoBehaviour {
 	public float shakeDuration = 0.3f;

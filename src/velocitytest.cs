@@ -1003,6 +1003,7 @@ public class velocitytest : MonoBehaviour {
 
     public void restartgame()
     {
+        if (videoizledimi) { AdmobAds.Instance.rewardedyukle(); }
         if (!videoizledimi)
         {
             //admob geçiş reklamı
@@ -1051,6 +1052,7 @@ public class velocitytest : MonoBehaviour {
     }
     public void mainmenu()
     {
+        if (videoizledimi) { AdmobAds.Instance.rewardedyukle(); }
         if (!videoizledimi && multiplayeroyunmu!=3)
         {
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") + (int)totalmoney);
@@ -1156,6 +1158,7 @@ public class velocitytest : MonoBehaviour {
     public void restartbutton()
     {
         Time.timeScale = 1;
+        if (videoizledimi) { AdmobAds.Instance.rewardedyukle(); }
         // Leaving without a watched video credits the plain 1× money here. In head-to-head the
         // money was already settled in sayimmultiplayer.
         if (!videoizledimi && multiplayeroyunmu != 3)

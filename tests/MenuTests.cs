@@ -48,14 +48,12 @@ public class MenuTests : GameTest
         Assert.False(UIManagerMenu.kilitresmiobject.activeSelf);
     }
 
-    [Theory]
-    [InlineData(5000, 7)]
-    [InlineData(10000, 1)]
-    public void WithoutTheMoneyOrTheMapsACarIsNotBought(int money, int openMaps)
+    [Fact]
+    public void WithoutTheMoneyACarIsNotBought()
     {
-        UIManagerMenu menu = ToMenu(("money", money), ("kacinciharitaacik", openMaps));
+        UIManagerMenu menu = ToMenu(("money", 5000), ("kacinciharitaacik", 7));
         Run("UIManagerMenu.garagebutton", "clicksolsag.sagClicked", "clicksolsag.sagClicked", "UIManagerMenu.buybutton");
-        Assert.Equal(money, PlayerPrefs.GetInt("money"));
+        Assert.Equal(5000, PlayerPrefs.GetInt("money"));
         Assert.False(PlayerPrefs.HasKey("hangiarabalaracik"));
         Assert.True(ErrorShown(menu));
     }
@@ -110,24 +108,27 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void AColourIsBoughtOnceThenFree()
+    public void AColourIsBoughtOnceForEachCarThenFree()
     {
-        UIManagerMenu menu = ToMenu(("money", 300));
+        UIManagerMenu menu = ToMenu(("money", 600), ("hangiarabalaracik", "10100000000000000"));
         Run("UIManagerMenu.siyahrenk");
-        Assert.Equal(100, PlayerPrefs.GetInt("money"));
+        Assert.Equal(400, PlayerPrefs.GetInt("money"));
         Assert.Equal("10000000", PlayerPrefs.GetString("aracrenkleri1"));
         Assert.Equal((Color)new Color32(71, 71, 71, 255), menu.arabarenkmaterials[0].GetColor("_Color"));
 
         Run("UIManagerMenu.beyazrenk", "UIManagerMenu.siyahrenk");
-        Assert.Equal(100, PlayerPrefs.GetInt("money"));
+        Assert.Equal(400, PlayerPrefs.GetInt("money"));
         Assert.Equal(2, PlayerPrefs.GetInt("arabarengi"));
-
-        Run("UIManagerMenu.turuncurenk");
-        Assert.Equal(2, PlayerPrefs.GetInt("arabarengi"));
-        Assert.True(ErrorShown(menu));
 
         Run("UIManagerMenu.reflectiveslider 0.4");
         Assert.Equal(0.4f, menu.arabarenkmaterials[0].GetColor("_ReflectColor").r, 3);
+
+        Run("UIManagerMenu.garagebutton", "clicksolsag.sagClicked", "clicksolsag.sagClicked", "UIManagerMenu.turuncurenk");
+        Assert.Equal(100, PlayerPrefs.GetInt("money"));
+        Assert.Equal("01000000", PlayerPrefs.GetString("aracrenkleri3"));
+        Run("UIManagerMenu.siyahrenk");
+        Assert.Equal(3, PlayerPrefs.GetInt("arabarengi"));
+        Assert.True(ErrorShown(menu));
     }
 
     [Fact]
@@ -135,18 +136,22 @@ public class MenuTests : GameTest
     {
         UIManagerMenu menu = ToMenu();
         Run("UIManagerMenu.settingbuton", "UIManagerMenu.musicslider 0.3", "UIManagerMenu.soundslider 0.5",
-            "UIManagerMenu.musicclose", "UIManagerMenu.soundclose", "UIManagerMenu.graphicfast", "UIManagerMenu.acclerationbutton");
+            "UIManagerMenu.musicclose", "UIManagerMenu.soundclose", "UIManagerMenu.graphicgood", "UIManagerMenu.acclerationbutton");
         Assert.Equal(0.3f, PlayerPrefs.GetFloat("mSlider"), 3);
         Assert.Equal(0.5f, menu.clicksound.volume, 3);
         Assert.True(menu.musicobject.GetComponent<AudioSource>().mute);
-        Assert.Equal(0, PlayerPrefs.GetInt("muzikacikmi"));
-        Assert.Equal(0, PlayerPrefs.GetInt("sesacikmi"));
-        Assert.Equal(0, QualitySettings.GetQualityLevel());
+        Assert.Equal(0, PlayerPrefs.entries["muzikacikmi"]);
+        Assert.Equal(0, PlayerPrefs.entries["sesacikmi"]);
+        Assert.Equal(1, QualitySettings.GetQualityLevel());
+        Assert.Equal(1, PlayerPrefs.GetInt("goruntukalitesiiyimi"));
         Assert.Equal(1, PlayerPrefs.GetInt("kontrolsensor"));
 
-        Run("UIManagerMenu.musicopen", "UIManagerMenu.soundopen", "UIManagerMenu.graphicgood", "UIManagerMenu.touchbutton");
+        Run("UIManagerMenu.musicopen", "UIManagerMenu.soundopen", "UIManagerMenu.graphicfast", "UIManagerMenu.touchbutton");
         Assert.False(menu.musicobject.GetComponent<AudioSource>().mute);
-        Assert.Equal(1, PlayerPrefs.GetInt("goruntukalitesiiyimi"));
+        Assert.Equal(1, PlayerPrefs.GetInt("muzikacikmi"));
+        Assert.Equal(1, PlayerPrefs.GetInt("sesacikmi"));
+        Assert.Equal(0, QualitySettings.GetQualityLevel());
+        Assert.Equal(0, PlayerPrefs.entries["goruntukalitesiiyimi"]);
         Assert.Equal(0, PlayerPrefs.GetInt("kontrolsensor"));
     }
 

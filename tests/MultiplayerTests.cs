@@ -5,12 +5,12 @@ using Xunit;
 
 public class MultiplayerTests : GameTest
 {
-    /// <summary>Signs in, stakes, waits out the countdown and the loading, and starts driving.</summary>
+    /// <summary>Signs in, stakes, is joined, waits out the countdown and the loading, and starts driving.</summary>
     static velocitytest ToMatch(int stake)
     {
         ToMenu(("money", 1000 * stake));
         Run("UIManagerMenu.multiplayerpaneli", "UIManagerMenu.multiplayerpaneli", "UIManagerMenu.multiplayerbutton " + stake,
-            "wait 20", "wait 3.1", "oyungazui.OnPointerDown", "wait 2");
+            "GooglePlayRTM.OpponentJoins", "wait 20", "wait 3.1", "oyungazui.OnPointerDown", "wait 2");
         return Active<velocitytest>();
     }
 
@@ -31,8 +31,10 @@ public class MultiplayerTests : GameTest
 
         Run("UIManagerMenu.inappcarpi", "UIManagerMenu.multiplayerpaneli", "UIManagerMenu.multiplayerpaneli");
         Assert.Equal("multiplayeranimationduzu", menu.multiplayeranim.state);
-        Run("UIManagerMenu.multiplayerbutton 1");
-        Assert.Equal(GP_RTM_RoomStatus.ROOM_STATUS_ACTIVE, GooglePlayRTM.Instance.currentRoom.status);
+        Run("UIManagerMenu.multiplayerbutton 1", "wait 1");
+        Assert.True(menu.waitingimage.activeSelf);
+        Assert.False(menu.countdownmultiplayer.activeSelf);
+        Run("GooglePlayRTM.OpponentJoins");
         Assert.True(menu.countdownmultiplayer.activeSelf);
         Assert.False(menu.waitingimage.activeSelf);
         Run("wait 19");
@@ -51,12 +53,15 @@ public class MultiplayerTests : GameTest
     }
 
     [Fact]
-    public void TheCrossLeavesTheRoom()
+    public void TheCrossCancelsTheSearchSoALaterOpponentStartsNoMatch()
     {
         UIManagerMenu menu = ToMenu(("money", 1000));
         Run("UIManagerMenu.multiplayerpaneli", "UIManagerMenu.multiplayerbutton 1", "UIManagerMenu.multiplayercarpi");
-        Assert.NotEqual(GP_RTM_RoomStatus.ROOM_STATUS_ACTIVE, GooglePlayRTM.Instance.currentRoom.status);
         Assert.False(menu.waitingimage.activeSelf);
+        Run("GooglePlayRTM.OpponentJoins", "wait 21");
+        Assert.False(menu.countdownmultiplayer.activeSelf);
+        Assert.Equal(1, Engine.Scene);
+        Assert.Equal(1000, PlayerPrefs.GetInt("money"));
         Assert.Equal(2, PlayerPrefs.GetInt("multiplayeroyunmu"));
     }
 
@@ -70,8 +75,8 @@ public class MultiplayerTests : GameTest
         int reported = int.Parse(Encoding.UTF8.GetString(GooglePlayRTM.Instance.sent.Last()));
         Assert.InRange(reported, car.transform.position.z - 15, car.transform.position.z);
 
-        Run("GooglePlayRTM.OpponentSends 2500");
-        Assert.Equal(0f, car.multiplayerarabaui.GetComponent<RectTransform>().localPosition.x, 3);
+        Run("GooglePlayRTM.OpponentSends 1000");
+        Assert.Equal(-150f, car.multiplayerarabaui.GetComponent<RectTransform>().localPosition.x, 3);
         Finish(car);
         Assert.NotEqual(GP_RTM_RoomStatus.ROOM_STATUS_ACTIVE, GooglePlayRTM.Instance.currentRoom.status);
         Assert.Equal("You win!", car.gameovertexts[10].text);

@@ -287,6 +287,10 @@ public class RaceTests : GameTest
         Assert.Equal((2 * money).ToString(), car.gameovertexts[9].text);
         Assert.False(car.ikikatbutton.activeSelf);
         Assert.Equal(1, PlayerPrefs.GetInt("kacvideo"));
+
+        Run("velocitytest.restartbutton", "wait 3.1");
+        Assert.Equal(2 * money, PlayerPrefs.GetInt("money"));
+        Assert.True(Active<velocitytest>().videoiconartion.activeSelf);
     }
 
     [Fact]

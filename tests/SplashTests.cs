@@ -8,8 +8,8 @@ public class SplashTests : GameTest
     {
         Run("wait 2.9");
         Assert.Equal(0, Engine.Scene);
-        Assert.Equal(0, PlayerPrefs.GetInt("kontrolsensor"));
-        Assert.Equal(0, PlayerPrefs.GetInt("menukacincigiris"));
+        Assert.Equal(0, PlayerPrefs.entries["kontrolsensor"]);
+        Assert.Equal(0, PlayerPrefs.entries["menukacincigiris"]);
         Assert.Equal(1, PlayerPrefs.GetInt("kacinciharitaacik"));
         Assert.Equal(5, PlayerPrefs.GetInt("multiplayeroyunmu"));
         Assert.True(GoogleMobileAd.IsRewardedVideoReady);

@@ -15,8 +15,6 @@ namespace UnityEngine
         public static float timeScale = 1f;
         internal static double now;
 
-        public static float time { get { return (float)now; } }
-
         public static float deltaTime { get { return Engine.FrameSeconds * timeScale; } }
     }
 
@@ -120,7 +118,6 @@ namespace UnityEngine
             AndroidInAppPurchaseManager.Reset();
             GooglePlayConnection.State = GPConnectionState.STATE_DISCONNECTED;
             GooglePlayRTM.Reset();
-            Analytics.Reset();
             SocialGate.AndroidSocialGate.shared.Clear();
         }
 

@@ -203,7 +203,7 @@ namespace UnityEngine
         }
     }
 
-    public enum Space { World, Self }
+    public enum Space { Self }
 
     /// <summary>
     /// Position is the parent's position plus localPosition (no rotation or scale is applied);
