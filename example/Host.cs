@@ -7,6 +7,7 @@ using System.Text;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using SocialGate;
 
 /// <summary>
 /// Unity's part: starts the game at scene 0 and runs typed lines.
@@ -16,8 +17,8 @@ using UnityEngine.UI;
 /// then runs one frame;</item>
 /// <item><c>wait SECONDS</c> runs frames; <c>tilt X</c> tilts the device; <c>touch</c> taps the screen.</item>
 /// </list>
-/// After each line it tells what changed: the scene, each Text or GUI label whose text changed and
-/// each PlayerPrefs value that changed.
+/// After each line it tells what changed: the scene, each Text or GUI label whose text changed,
+/// each PlayerPrefs value that changed, and what else a player would see or hear (see Looks).
 /// </summary>
 public static class Host
 {
@@ -30,6 +31,22 @@ public static class Host
     {
         ["UIManagerMenu.facebooklike"] = "facebookbutton",
         ["UIManagerMenu.youtobebutton"] = "youtubebutton",
+        ["UIManagerMenu.ratepleaseokey"] = "ratepleaseobject",
+        ["UIManagerMenu.ratepleasekapat"] = "ratepleaseobject",
+        ["UIManagerMenu.videoizle"] = "hediyevideobutton",
+        ["UIManagerMenu.videoizle3000"] = "inappvideobutton",
+        ["UIManagerMenu.arabavideosuizle"] = "arabaikivideobutton",
+        ["UIManagerMenu.multiplayercarpi"] = "waitingimage",
+        ["UIManagerMenu.renkbutton"] = "boyabutton",
+        ["UIManagerMenu.zarbutton"] = "gerisayimbutton",
+        ["UIManagerMenu.inapp2"] = "inappobject",
+        ["UIManagerMenu.inapp3"] = "inappobject",
+        ["UIManagerMenu.inapp4"] = "inappobject",
+        ["UIManagerMenu.inapp5"] = "inappobject",
+        ["UIManagerMenu.inappallcars"] = "inappobject",
+        ["UIManagerMenu.noadsbutton"] = "inappobject",
+        ["UIManagerMenu.refresh"] = "inappobject",
+        ["UIManagerMenu.inappcarpi"] = "inappobject",
         ["UIManagerMenu.musicslider"] = "mSlider",
         ["UIManagerMenu.soundslider"] = "sSlider",
         ["UIManagerMenu.reflectiveslider"] = "hSlider",
@@ -37,10 +54,30 @@ public static class Host
         ["velocitytest.ikikatkazan"] = "ikikatbutton",
     };
 
+    /// <summary>
+    /// What no button calls: the game's own answers to a paid purchase, a watched ad or the match
+    /// service, and its money and car grants. Scripts and stand-ins that hold no button take no
+    /// tap at all, but for the opponent's own lines (GooglePlayRTM.Opponent...).
+    /// </summary>
+    static readonly HashSet<string> answers = new HashSet<string>
+    {
+        "UIManagerMenu.inapp1tamam", "UIManagerMenu.inapp2tamam", "UIManagerMenu.inapp3tamam", "UIManagerMenu.inapp4tamam",
+        "UIManagerMenu.inapp5tamam", "UIManagerMenu.inapp6tamam", "UIManagerMenu.inapp7tamam", "UIManagerMenu.inappremoveadstamam",
+        "UIManagerMenu.butunarabalariac", "UIManagerMenu.moneydatabase", "UIManagerMenu.moneydatabaseeksilt",
+        "UIManagerMenu.videohaziradmobad", "UIManagerMenu.videoizlendiadmobad", "UIManagerMenu.videokapatildi",
+        "UIManagerMenu.multiplayerbaslat", "UIManagerMenu.multiplayerkontrol", "UIManagerMenu.multiplayerbitir",
+        "UIManagerMenu.multiplayerprogressiptal", "velocitytest.videoizlendiadmobad", "velocitytest.videokapatildi",
+        "velocitytest.multiplayerarabadeger", "velocitytest.oyuncuayrildi",
+    };
+    static readonly string[] noButtons = { "AdmobAds", "multiplayeryeni", "GooglePlayConnection", "GooglePlayManager", "GooglePlayRTM" };
+
     static int scene;
     static Dictionary<Text, string> texts = new Dictionary<Text, string>();
     static string labels = "";
     static Dictionary<string, object> prefs = new Dictionary<string, object>();
+    static Dictionary<object, string> looks = new Dictionary<object, string>();
+    static int urls, shares, purchases, leaderboards;
+    static bool signedIn;
 
     /// <summary>Resets the engine, lets prefs be loaded, and builds scene 0.</summary>
     public static void Start(Action loadPrefs = null)
@@ -100,6 +137,11 @@ public static class Host
             output.AppendLine("  no active " + type);
             return;
         }
+        if (answers.Contains(words[0]) || noButtons.Contains(type) && !method.StartsWith("Opponent"))
+        {
+            output.AppendLine("  " + method + " takes no tap");
+            return;
+        }
         string[] args = words.Skip(1).ToArray();
         if (controls.TryGetValue(words[0], out string controlName))
         {
@@ -137,7 +179,8 @@ public static class Host
         }
         try
         {
-            m.Invoke(target, values);
+            object result = m.Invoke(target, values);
+            if (m.ReturnType != typeof(void)) output.AppendLine("  returns " + Convert.ToString(result, CultureInfo.InvariantCulture));
         }
         catch (TargetInvocationException e)
         {
@@ -162,8 +205,77 @@ public static class Host
         foreach (var pair in PlayerPrefs.entries)
             if (!prefs.TryGetValue(pair.Key, out object old) || !old.Equals(pair.Value))
                 output.AppendLine("  pref " + pair.Key + " = " + Convert.ToString(pair.Value, CultureInfo.InvariantCulture));
+        if (Engine.Scene == scene)
+            foreach (var (part, look, line) in Looks())
+                if (looks.TryGetValue(part, out string old) && old != look) output.AppendLine("  " + line);
+        foreach (string url in Application.openedURLs.Skip(urls)) output.AppendLine("  opened " + url);
+        foreach (string share in AndroidSocialGate.shared.Skip(shares)) output.AppendLine("  shared " + share);
+        foreach (string sku in AndroidInAppPurchaseManager.Client.Requested.Skip(purchases))
+            output.AppendLine("  billing " + sku + ": " + (AndroidInAppPurchaseManager.Client.Inventory.IsProductPurchased(sku) ? "paid" : "unpaid"));
+        if (!signedIn && SignedIn()) output.AppendLine("  signed in " + Games().player.name);
+        foreach (string board in Leaderboards().Skip(leaderboards)) output.AppendLine("  leaderboard " + board);
         Remember();
     }
+
+    /// <summary>
+    /// Each part of the scene that a player sees or hears, beside texts: whether an object is
+    /// shown, whether a button is on, a UI element's place, size and scale (bars and markers), an
+    /// animation's state, a light's colour and brightness, whether a renderer draws, a sound's
+    /// volume and the sounds started (a line when their count changes). What changes on every
+    /// frame of a race is left out: the traffic cars and their lights, and the player's marker.
+    /// </summary>
+    static IEnumerable<(object part, string look, string line)> Looks()
+    {
+        foreach (GameObject o in Engine.Objects)
+        {
+            if (o.tag == "trafikarabalar" || o.transform.parent?.gameObject.tag == "trafikarabalar") continue;
+            string shown = (o.activeSelf ? "shown " : "hidden ") + o.name;
+            yield return (o, shown, shown);
+            Button button = o.GetComponent<Button>();
+            if (button != null)
+            {
+                string on = (button.interactable ? "on " : "off ") + o.name;
+                yield return (button, on, on);
+            }
+            if (o.transform is RectTransform rect && o.name != "arabaimage")
+            {
+                string ui = "ui " + o.name + " at " + Numbers(rect.localPosition.x, rect.localPosition.y) + ", size "
+                    + Numbers(rect.sizeDelta.x, rect.sizeDelta.y) + ", scale " + Numbers(rect.localScale.x);
+                yield return (rect, ui, ui);
+            }
+            Animator animator = o.GetComponent<Animator>();
+            if (animator != null) yield return (animator, animator.state, "anim " + animator.state);
+            LensFlare flare = o.GetComponent<LensFlare>();
+            if (flare != null)
+            {
+                string light = "light " + o.name + " colour " + Numbers(flare.color.r, flare.color.g, flare.color.b, flare.color.a)
+                    + ", brightness " + Numbers(flare.brightness);
+                yield return (flare, light, light);
+            }
+            MeshRenderer renderer = o.GetComponent<MeshRenderer>();
+            if (renderer != null)
+            {
+                string drawn = (renderer.enabled ? "drawn " : "not drawn ") + o.name;
+                yield return (renderer, drawn, drawn);
+            }
+            AudioSource sound = o.GetComponent<AudioSource>();
+            if (sound != null)
+            {
+                yield return (sound, sound.plays.ToString(), "sound " + o.name + (sound.played == null ? "" : " " + sound.played.name));
+                string volume = sound.mute ? "muted " + o.name : "volume " + o.name + " " + Numbers(sound.volume);
+                yield return ((sound, "volume"), volume, volume);
+            }
+        }
+    }
+
+    static string Numbers(params float[] values) { return string.Join(" ", values.Select(v => v.ToString("0.##", CultureInfo.InvariantCulture))); }
+
+    /// <summary>The Play Games stand-in, once the game has asked for it.</summary>
+    static GooglePlayManager Games() { return Engine.Behaviours.OfType<GooglePlayManager>().FirstOrDefault(); }
+
+    static bool SignedIn() { return GooglePlayConnection.State == GPConnectionState.STATE_CONNECTED && Games()?.player != null; }
+
+    static List<string> Leaderboards() { return Games()?.shownLeaderboards ?? new List<string>(); }
 
     static void Remember()
     {
@@ -171,5 +283,11 @@ public static class Host
         texts = Engine.Objects.Select(o => o.GetComponent<Text>()).Where(t => t != null).ToDictionary(t => t, t => t.text);
         labels = string.Join(" | ", GUI.labels);
         prefs = new Dictionary<string, object>(PlayerPrefs.entries);
+        looks = Looks().ToDictionary(l => l.part, l => l.look);
+        urls = Application.openedURLs.Count;
+        shares = AndroidSocialGate.shared.Count;
+        purchases = AndroidInAppPurchaseManager.Client.Requested.Count;
+        leaderboards = Leaderboards().Count;
+        signedIn = SignedIn();
     }
 }

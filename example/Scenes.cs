@@ -99,6 +99,9 @@ public static class Scenes
             menu.inappobject, menu.countdownmultiplayer, menu.wheelfortune })
             hidden.SetActive(false);
         foreach (GameObject map in menu.haritalar) map.SetActive(false);
+        // The game only switches these on, while their page has not paid yet.
+        menu.facebookbutton.GetComponent<Button>().interactable = false;
+        menu.youtubebutton.GetComponent<Button>().interactable = false;
         menu.mSlider.value = 1f;
         menu.sSlider.value = 1f;
         menu.hSlider.value = 0.7f;
@@ -200,6 +203,8 @@ public static class Scenes
             ["arabaimage"] = new[] { typeof(RectTransform) }, ["multiplayerarabaui"] = new[] { typeof(RectTransform) },
         });
         setup.enginesoundobject = driver.audiosourceler[2].gameObject;
+        // The horn: the game only turns its volume up while the button is held.
+        driver.audiosourceler[6].volume = 0f;
         for (int i = 1; i < driver.canvaslar.Length; i++) driver.canvaslar[i].SetActive(false);
         foreach (GameObject hidden in new[] { driver.videoiconartion, driver.ikikatbutton, driver.multiplayercarpiui,
             driver.multiplayerarabaui, driver.multix2kazan1, driver.solstop, driver.sagstop })

@@ -235,22 +235,28 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void GiftsPayForVideosAndForEachPageOnce()
+    public void GiftsPayForAVideoAndForEachPageOnce()
     {
-        ToMenu();
+        UIManagerMenu menu = ToMenu();
         Run("UIManagerMenu.hediyebutton", "UIManagerMenu.videoizle");
         Assert.Equal(1000, PlayerPrefs.GetInt("money"));
         Assert.Equal(1, PlayerPrefs.GetInt("kacvideo"));
-        Run("UIManagerMenu.videoizle3000");
-        Assert.Equal(4000, PlayerPrefs.GetInt("money"));
+        Assert.False(menu.hediyevideobutton.GetComponent<Button>().interactable);
+        Assert.False(menu.inappvideobutton.GetComponent<Button>().interactable);
 
         Run("UIManagerMenu.facebooklike", "UIManagerMenu.facebooklike");
-        Assert.Equal(9000, PlayerPrefs.GetInt("money"));
+        Assert.Equal(6000, PlayerPrefs.GetInt("money"));
         Assert.StartsWith("https://www.facebook.com/", Application.openedURLs.Single());
         Run("UIManagerMenu.youtobebutton", "UIManagerMenu.youtobebutton");
-        Assert.Equal(12000, PlayerPrefs.GetInt("money"));
+        Assert.Equal(9000, PlayerPrefs.GetInt("money"));
         Assert.StartsWith("https://www.youtube.com/", Application.openedURLs.Last());
         Assert.Equal(2, Application.openedURLs.Count);
+
+        Restart(PlayerPrefs.entries.Select(pair => (pair.Key, pair.Value)).ToArray());
+        menu = ToMenu();
+        Run("UIManagerMenu.hediyebutton");
+        Assert.False(menu.facebookbutton.GetComponent<Button>().interactable);
+        Assert.False(menu.youtubebutton.GetComponent<Button>().interactable);
     }
 
     [Fact]
@@ -273,16 +279,16 @@ public class MenuTests : GameTest
     {
         ToMenu();
         AndroidInAppPurchaseManager.Client.MarkPaid("50.000gold");
-        Run("UIManagerMenu.inapp2");
+        Run("UIManagerMenu.inappbutton", "UIManagerMenu.inapp2");
         Assert.Equal(50000, PlayerPrefs.GetInt("money"));
         Assert.Equal("50000", Active<UIManagerMenu>().moneytext.text);
 
         AndroidInAppPurchaseManager.Client.MarkPaid("allcars");
-        Run("UIManagerMenu.inappallcars");
+        Run("UIManagerMenu.inappbutton", "UIManagerMenu.inappallcars");
         Assert.Equal("11111111111111111", PlayerPrefs.GetString("hangiarabalaracik"));
 
         AndroidInAppPurchaseManager.Client.MarkPaid("removeads");
-        Run("UIManagerMenu.refresh", "UIManagerMenu.settingbuton");
+        Run("UIManagerMenu.inappbutton", "UIManagerMenu.refresh", "UIManagerMenu.settingbuton");
         Assert.Equal(1, PlayerPrefs.GetInt("removeadsmi"));
         Assert.False(GoogleMobileAd.Banner.IsShown);
     }
@@ -302,9 +308,9 @@ public class MenuTests : GameTest
         UIManagerMenu menu = ToMenu();
         Run("UIManagerMenu.leaderbordgoster");
         Assert.Equal(GPConnectionState.STATE_CONNECTED, GooglePlayConnection.State);
-        Assert.Null(GooglePlayManager.Instance.shownLeaderboard);
+        Assert.Empty(GooglePlayManager.Instance.shownLeaderboards);
         Run("UIManagerMenu.leaderbordgoster");
-        Assert.Equal(GPGSIds.leaderboard_top_speed, GooglePlayManager.Instance.shownLeaderboard);
+        Assert.Equal(new[] { GPGSIds.leaderboard_top_speed }, GooglePlayManager.Instance.shownLeaderboards);
         Run("UIManagerMenu.multiplayerpaneli");
         Assert.Equal("multiplayeranimationduzu", menu.multiplayeranim.state);
 

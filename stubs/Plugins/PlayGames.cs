@@ -1,6 +1,6 @@
 // Stand-in for Google Play Games sign-in and leaderboards (GooglePlayConnection,
 // GPConnectionState, GooglePlayManager). Connect signs in a local player with a name and no icon;
-// scores and the leaderboard shown are kept here.
+// scores and the leaderboards shown are kept here.
 using System.Collections.Generic;
 using SA.Common.Pattern;
 using UnityEngine;
@@ -31,13 +31,13 @@ public class GooglePlayManager : Singleton<GooglePlayManager>
     /// <summary>The best score sent to each leaderboard id.</summary>
     public readonly Dictionary<string, long> bestScores = new Dictionary<string, long>();
 
-    /// <summary>The leaderboard id last shown.</summary>
-    public string shownLeaderboard;
+    /// <summary>Every leaderboard id shown, in order.</summary>
+    public readonly List<string> shownLeaderboards = new List<string>();
 
     public void SubmitScoreById(string leaderboardId, long score, string scoreTag)
     {
         if (!bestScores.TryGetValue(leaderboardId, out long best) || score > best) bestScores[leaderboardId] = score;
     }
 
-    public void ShowLeaderBoardById(string leaderboardId) { shownLeaderboard = leaderboardId; }
+    public void ShowLeaderBoardById(string leaderboardId) { shownLeaderboards.Add(leaderboardId); }
 }

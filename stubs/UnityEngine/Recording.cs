@@ -88,13 +88,26 @@ namespace UnityEngine
         public bool mute;
         public bool isPlaying;
 
-        public void Play() { isPlaying = true; }
+        /// <summary>How many times a sound was started here, and the clip of the last one.</summary>
+        public int plays;
+        public AudioClip played;
+
+        public void Play()
+        {
+            isPlaying = true;
+            plays++;
+            played = clip;
+        }
 
         public void Stop() { isPlaying = false; }
 
         public void Pause() { isPlaying = false; }
 
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
+        public void PlayOneShot(AudioClip clip, float volumeScale)
+        {
+            plays++;
+            played = clip;
+        }
     }
 
     public class ParticleSystem : Component
