@@ -205,8 +205,9 @@ public static class Host
         foreach (var pair in PlayerPrefs.entries)
             if (!prefs.TryGetValue(pair.Key, out object old) || !old.Equals(pair.Value))
                 output.AppendLine("  pref " + pair.Key + " = " + Convert.ToString(pair.Value, CultureInfo.InvariantCulture));
+        var parts = Looks().ToList();
         if (Engine.Scene == scene)
-            foreach (var (part, look, line) in Looks())
+            foreach (var (part, look, line) in parts)
                 if (looks.TryGetValue(part, out string old) && old != look) output.AppendLine("  " + line);
         foreach (string url in Application.openedURLs.Skip(urls)) output.AppendLine("  opened " + url);
         foreach (string share in AndroidSocialGate.shared.Skip(shares)) output.AppendLine("  shared " + share);
@@ -214,7 +215,7 @@ public static class Host
             output.AppendLine("  billing " + sku + ": " + (AndroidInAppPurchaseManager.Client.Inventory.IsProductPurchased(sku) ? "paid" : "unpaid"));
         if (!signedIn && SignedIn()) output.AppendLine("  signed in " + Games().player.name);
         foreach (string board in Leaderboards().Skip(leaderboards)) output.AppendLine("  leaderboard " + board);
-        Remember();
+        Remember(parts);
     }
 
     /// <summary>
@@ -277,13 +278,14 @@ public static class Host
 
     static List<string> Leaderboards() { return Games()?.shownLeaderboards ?? new List<string>(); }
 
-    static void Remember()
+    /// <summary>Keeps the state that the next line's changes are told against; parts are the Looks just read, if any.</summary>
+    static void Remember(IEnumerable<(object part, string look, string line)> parts = null)
     {
         scene = Engine.Scene;
         texts = Engine.Objects.Select(o => o.GetComponent<Text>()).Where(t => t != null).ToDictionary(t => t, t => t.text);
         labels = string.Join(" | ", GUI.labels);
         prefs = new Dictionary<string, object>(PlayerPrefs.entries);
-        looks = Looks().ToDictionary(l => l.part, l => l.look);
+        looks = (parts ?? Looks()).ToDictionary(l => l.part, l => l.look);
         urls = Application.openedURLs.Count;
         shares = AndroidSocialGate.shared.Count;
         purchases = AndroidInAppPurchaseManager.Client.Requested.Count;
