@@ -284,7 +284,7 @@ public class UIManagerMenu : MonoBehaviour {
 			eskisistemsaati=PlayerPrefs.GetString("eskisistemsaati");
 			eskisistemtarihi=PlayerPrefs.GetString("eskisistemtarihi");
 
-			if(int.Parse(sistemtarihi.Substring (0, 2))-int.Parse(eskisistemtarihi.Substring (0, 2))>1){
+			if((System.DateTime.ParseExact(sistemtarihi, "MM/dd/yyyy", null)-System.DateTime.ParseExact(eskisistemtarihi, "MM/dd/yyyy", null)).Days>1){
 				gerisayimsaniye=6*60*60;
 			}else if(sistemtarihi!=eskisistemtarihi){
 				gerisayimsaniye=24*60*60-(int.Parse(eskisistemsaati.Substring(0,2))*3600+int.Parse(eskisistemsaati.Substring(3,2))*60+int.Parse(eskisistemsaati.Substring(6,2)))+(int.Parse(sistemsaati.Substring(0,2))*3600+int.Parse(sistemsaati.Substring(3,2))*60+int.Parse(sistemsaati.Substring(6,2)));

@@ -198,6 +198,23 @@ public class MenuTests : GameTest
         Assert.Equal(1000, PlayerPrefs.GetInt("money"));
         Assert.StartsWith("05:59:", menu.gerisayimtextcanvas.text);
         Assert.Equal(System.DateTime.Now.ToString("MM/dd/yyyy"), PlayerPrefs.GetString("eskisistemtarihi"));
+
+        // Three days after a spin late at night, the wheel is ready on a clock that reads 2 a.m.
+        string zone = System.Environment.GetEnvironmentVariable("TZ");
+        int behind = (System.DateTime.UtcNow.Hour + 22) % 24;
+        System.Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (behind > 12 ? behind - 24 : behind).ToString("+0;-0"));
+        System.TimeZoneInfo.ClearCachedData();
+        try
+        {
+            menu = ToMenu(("eskisistemtarihi", System.DateTime.Now.AddDays(-3).ToString("MM/dd/yyyy")), ("eskisistemsaati", "23:59:59"));
+            Run("wait 1");
+            Assert.Equal("Spin", menu.gerisayimtextcanvas.text);
+        }
+        finally
+        {
+            System.Environment.SetEnvironmentVariable("TZ", zone);
+            System.TimeZoneInfo.ClearCachedData();
+        }
     }
 
     [Fact]
