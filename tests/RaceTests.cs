@@ -53,6 +53,7 @@ public class RaceTests : GameTest
         Assert.Same(setup.parentobject.transform, body.transform.parent);
         Assert.Equal(new Vector3(0, 0.09f, 0), body.transform.localPosition);
         Assert.Equal(new Vector3(0.69f, 0.351f, 1.641f), setup.lastikler[0].transform.localPosition);
+        Assert.Equal(new Vector3(-0.69f, 0.351f, 1.641f), setup.lastikler[3].transform.localPosition);
         Assert.Equal(new Vector3(1.68f, 0.75f, 4.23f), setup.arabatemelobject.GetComponent<BoxCollider>().size);
         Assert.Equal("motorseslerihazir1", setup.enginesoundobject.GetComponent<AudioSource>().clip.name);
         Assert.Equal(new Vector3(0, 2.2f, -5.5f), setup.kamera1.transform.localPosition);
