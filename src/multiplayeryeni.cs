@@ -106,10 +106,13 @@ public class multiplayeryeni : MonoBehaviour {
 	public void findMatch() {
 		if (GooglePlayConnection.State == GPConnectionState.STATE_CONNECTED) {
 		
-			// Each call adds the handlers again, so calling this twice delivers every event twice.
+			// The handlers are taken off first, so a second search does not deliver every event twice.
+			GooglePlayRTM.ActionDataRecieved -= OnGCDataReceived;
 			GooglePlayRTM.ActionDataRecieved += OnGCDataReceived;
+			GooglePlayRTM.ActionDisconnectedFromRoom -=	GooglePlayRTM_ActionDisconnectedFromRoom;
 			GooglePlayRTM.ActionDisconnectedFromRoom +=	GooglePlayRTM_ActionDisconnectedFromRoom;
 			
+			GooglePlayRTM.ActionRoomCreated -= OnRoomCreated;
 			GooglePlayRTM.ActionRoomCreated += OnRoomCreated;
 			// Asks for an automatch with one opponent at minimum and two at most.
 			SA.Common.Pattern.Singleton<GooglePlayRTM>.Instance.FindMatch(1, 2);
