@@ -297,9 +297,9 @@ public class trafikolusturma : MonoBehaviour {
                             {
                                 if ((aracrigidbodyler[rasgelekacinci].position.z - trafikarabalar[rasgelekacinci].GetComponent<BoxCollider>().size.z / 2 - 1) - (aracrigidbodyler[l].position.z + trafikarabalar[l].GetComponent<BoxCollider>().size.z / 2 + 1) < 10)
                                 {
-                                    if ((aracrigidbodyler[rasgelekacinci].position.z + trafikarabalar[rasgelekacinci].GetComponent<BoxCollider>().size.y / 2 + 1) - (aracrigidbodyler[l].position.z - trafikarabalar[l].GetComponent<BoxCollider>().size.z - 1) > -10)
+                                    if ((aracrigidbodyler[rasgelekacinci].position.z + trafikarabalar[rasgelekacinci].GetComponent<BoxCollider>().size.z / 2 + 1) - (aracrigidbodyler[l].position.z - trafikarabalar[l].GetComponent<BoxCollider>().size.z / 2 - 1) > -10)
                                     {
-                                        trafikarabalar[rasgelekacinci].transform.position = new Vector3(l * 5, trafikarabalar[rasgelekacinci].transform.position.y, 0);
+                                        trafikarabalar[rasgelekacinci].transform.position = new Vector3(rasgelekacinci * 5, trafikarabalar[rasgelekacinci].transform.position.y, 0);
                                         aracrigidbodyler[rasgelekacinci].velocity = new Vector3(0, 0, 0);
                                         kacarabaaktif = kacarabaaktif - 1;
                                         aktifarabalar[rasgelekacinci] = 0;
@@ -649,7 +649,7 @@ public class trafikolusturma : MonoBehaviour {
     {
         if (seritdegistirmeislemikorna == true)
         {
-            if (hangiaracserit != kornaarac)
+            if (seritdegistirmeislemi || hangiaracserit != kornaarac)
             {
                 hangiaracseritkorna = kornaarac;
                 seritdegistirmekorna(hangiaracseritkorna);
