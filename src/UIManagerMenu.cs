@@ -2003,8 +2003,8 @@ public class UIManagerMenu : MonoBehaviour {
                         //to parse the entire html document feel free to 
                         //adjust (probably stay under 300)
                         char[] cs = new char[80];
-                        reader.Read(cs, 0, cs.Length);
-                        foreach(char ch in cs)
+                        int okunan = reader.Read(cs, 0, cs.Length);
+                        foreach(char ch in new System.ArraySegment<char>(cs, 0, okunan))
                         {
                             html +=ch;
                         }
