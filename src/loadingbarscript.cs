@@ -39,10 +39,10 @@ public class loadingbarscript : MonoBehaviour
 
         while (!ao.isDone)
         {
+			loadingbar.GetComponent<RectTransform>().sizeDelta = new Vector2(ao.progress * 300f, 15f);
             // Progress halts at 0.9 while activation is held; reaching it lets the scene switch.
             if (ao.progress >= 0.9f)
             {
-			loadingbar.GetComponent<RectTransform>().sizeDelta = new Vector2(ao.progress * 300f, 15f);
                 ao.allowSceneActivation = true;
             }
             yield return null;
