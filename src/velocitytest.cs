@@ -268,9 +268,9 @@ public class velocitytest : MonoBehaviour {
             Analytics.gua.addScreenName("level-" + PlayerPrefs.GetInt("kacinciharitaoynanan").ToString());
             Analytics.gua.sendHit();
         }
-        // The "more time" video icon shows only if a rewarded ad is loaded now. It is hidden again
-        // once the car passes z = 200.
-        if (admobscript.rewardedhazirmi())
+        // The "more time" video icon shows only if a rewarded ad is loaded now, and never in
+        // head-to-head. It is hidden again once the car passes z = 200.
+        if (admobscript.rewardedhazirmi() && multiplayeroyunmu != 3)
         {
             videoiconartion.SetActive(true);
         }
