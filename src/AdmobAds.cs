@@ -182,7 +182,7 @@ public class AdmobAds : MonoBehaviour {
 
 	}
 
-	void OnRewardedmethod (string bunestring, int buneint)
+	void OnRewardedmethod (string odulturu, int odulmiktari)
 	{
 
         // kacincibolum picks who gets the reward: 2 goes to UIManagerMenu, 0 goes to velocitytest,

@@ -1167,9 +1167,9 @@ public class UIManagerMenu : MonoBehaviour {
 		farizleri=GameObject.FindGameObjectsWithTag("lightbeam");
 		farizleri [0].GetComponent<MeshRenderer> ().enabled=true;
 		farizleri [1].GetComponent<MeshRenderer> ().enabled=true;
-		StartCoroutine(Example());
+		StartCoroutine(farkapat());
 	}
-	IEnumerator Example()
+	IEnumerator farkapat()
 	{
 		yield return new WaitForSeconds(0.3f);
 		farlar=GameObject.FindGameObjectsWithTag("farlar");
