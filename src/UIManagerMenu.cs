@@ -1080,7 +1080,7 @@ public class UIManagerMenu : MonoBehaviour {
 					arabaikivideobutton.SetActive (false);
 					goldimagebuy.SetActive (true);
 					kilitresmiobject.SetActive (true);
-					aracfiyatlaritext.text=aracfiyatlari[hangiaraba-1].ToString();
+					aracfiyatlaritext.text=aracfiyatlari[hangiaraba-1];
 					coloranim.Play ("colorbuttontersi");
 					nextanim.Play ("nextbuttontersi");
 					sharebuttonanim.Play ("sharebuttontersi");
@@ -1092,7 +1092,7 @@ public class UIManagerMenu : MonoBehaviour {
 					arabaikivideobutton.SetActive (false);
 					goldimagebuy.SetActive (true);
 					kilitresmiobject.SetActive (true);
-					aracfiyatlaritext.text=aracfiyatlari[hangiaraba-1].ToString();
+					aracfiyatlaritext.text=aracfiyatlari[hangiaraba-1];
 					coloranim.Play ("colorbuttontersi");
 					nextanim.Play ("nextbuttontersi");
 					sharebuttonanim.Play ("sharebuttontersi");
@@ -1104,7 +1104,7 @@ public class UIManagerMenu : MonoBehaviour {
 				arabaikivideobutton.SetActive (false);
 				goldimagebuy.SetActive (true);
 				kilitresmiobject.SetActive (true);
-				aracfiyatlaritext.text=aracfiyatlari[hangiaraba-1].ToString();
+				aracfiyatlaritext.text=aracfiyatlari[hangiaraba-1];
 				coloranim.Play ("colorbuttontersi");
 				nextanim.Play ("nextbuttontersi");
 				sharebuttonanim.Play ("sharebuttontersi");
@@ -1636,7 +1636,7 @@ public class UIManagerMenu : MonoBehaviour {
 			PlayerPrefs.SetInt ("kacincisehir", kacincisehir);
 			clicksound.Play ();
 			PlayerPrefs.SetInt ("kacinciaraba", hangiaraba);
-			PlayerPrefs.SetInt ("hangibolumyuklenecek", (kacincisehir)%5+3);
+			PlayerPrefs.SetInt ("hangibolumyuklenecek", kacincisehir%5+3);
 			PlayerPrefs.SetInt ("kacinciharitaoynanan", kacincisehir);
 			SceneManager.LoadSceneAsync (8);
 		} else {
@@ -1650,7 +1650,7 @@ public class UIManagerMenu : MonoBehaviour {
 		PlayerPrefs.SetInt ("kacincisehir", kacinciharitaacik);
 		clicksound.Play ();
 		PlayerPrefs.SetInt ("kacinciaraba", hangiaraba);
-		PlayerPrefs.SetInt("hangibolumyuklenecek", (kacinciharitaacik)%5+3);
+		PlayerPrefs.SetInt("hangibolumyuklenecek", kacinciharitaacik%5+3);
 		PlayerPrefs.SetInt ("kacinciharitaoynanan", kacinciharitaacik);
 		admobscript.reklamisagasagiayarla ();
 		admobscript.bannerac ();

@@ -119,12 +119,12 @@ if(int.Parse(kayitlidegerler[hangiaraba].Substring(0,2))< int.Parse(sondegerler[
  UIManagerMenu.Instance.moneydatabaseeksilt(int.Parse(kayitlidegerler[hangiaraba].Substring(0,2))*100/3);
  // Adds 3 to the power pair. It stays two digits because no maximum here is above 60.
  kayitlidegerler[hangiaraba] = (int.Parse(kayitlidegerler[hangiaraba].Substring(0,2))+3).ToString() + kayitlidegerler[hangiaraba].Substring(2,4);
-if(!PlayerPrefs.HasKey("kacincikademe"+hangiaraba+""))
+if(!PlayerPrefs.HasKey("kacincikademe"+hangiaraba))
 {
-PlayerPrefs.SetString("kacincikademe"+hangiaraba+"","000");
+PlayerPrefs.SetString("kacincikademe"+hangiaraba,"000");
 }
 // The step digit is 6 - (max - current) / 3. For car 0 at power 15: 6 - (30 - 15) / 3 = 1.
-PlayerPrefs.SetString("kacincikademe"+hangiaraba+"",((6-(int.Parse(sondegerler[hangiaraba].ToString().Substring(0,2))-int.Parse(kayitlidegerler[hangiaraba].Substring(0,2)))/3).ToString() + PlayerPrefs.GetString("kacincikademe"+hangiaraba+"").Substring(1,2)));
+PlayerPrefs.SetString("kacincikademe"+hangiaraba,((6-(int.Parse(sondegerler[hangiaraba].ToString().Substring(0,2))-int.Parse(kayitlidegerler[hangiaraba].Substring(0,2)))/3).ToString() + PlayerPrefs.GetString("kacincikademe"+hangiaraba).Substring(1,2)));
 // The whole 102-character string is rebuilt and saved after every purchase.
 kayitlidegerlerlong = string.Empty;
 for(int i=0;i<17;i++)
@@ -161,12 +161,12 @@ if(int.Parse(kayitlidegerler[hangiaraba].Substring(2,2))< int.Parse(sondegerler[
  UIManagerMenu.Instance.moneydatabaseeksilt(int.Parse(kayitlidegerler[hangiaraba].Substring(2,2))*100/3);
 // Adds 3 to the middle (handling) pair and keeps power and brake as they are.
 kayitlidegerler[hangiaraba] = kayitlidegerler[hangiaraba].Substring(0,2) + (int.Parse(kayitlidegerler[hangiaraba].Substring(2,2))+3).ToString()+kayitlidegerler[hangiaraba].Substring(4,2);
-if(!PlayerPrefs.HasKey("kacincikademe"+hangiaraba+""))
+if(!PlayerPrefs.HasKey("kacincikademe"+hangiaraba))
 {
-PlayerPrefs.SetString("kacincikademe"+hangiaraba+"","000");
+PlayerPrefs.SetString("kacincikademe"+hangiaraba,"000");
 }
 // Keeps the first and third step digits and replaces the middle one.
-PlayerPrefs.SetString("kacincikademe"+hangiaraba+"",(PlayerPrefs.GetString("kacincikademe"+hangiaraba+"").Substring(0,1) + (6-(int.Parse(sondegerler[hangiaraba].ToString().Substring(2,2))-int.Parse(kayitlidegerler[hangiaraba].Substring(2,2)))/3).ToString() + PlayerPrefs.GetString("kacincikademe"+hangiaraba+"").Substring(2,1)));
+PlayerPrefs.SetString("kacincikademe"+hangiaraba,(PlayerPrefs.GetString("kacincikademe"+hangiaraba).Substring(0,1) + (6-(int.Parse(sondegerler[hangiaraba].ToString().Substring(2,2))-int.Parse(kayitlidegerler[hangiaraba].Substring(2,2)))/3).ToString() + PlayerPrefs.GetString("kacincikademe"+hangiaraba).Substring(2,1)));
 kayitlidegerlerlong = string.Empty;
 for(int i=0;i<17;i++)
     {
@@ -200,12 +200,12 @@ if(int.Parse(kayitlidegerler[hangiaraba].Substring(4,2))< int.Parse(sondegerler[
  UIManagerMenu.Instance.moneydatabaseeksilt(int.Parse(kayitlidegerler[hangiaraba].Substring(4,2))*100/3);
 // Adds 3 to the last (brake) pair.
 kayitlidegerler[hangiaraba] = kayitlidegerler[hangiaraba].Substring(0,4) + (int.Parse(kayitlidegerler[hangiaraba].Substring(4,2))+3).ToString();
-if(!PlayerPrefs.HasKey("kacincikademe"+hangiaraba+""))
+if(!PlayerPrefs.HasKey("kacincikademe"+hangiaraba))
 {
-PlayerPrefs.SetString("kacincikademe"+hangiaraba+"",("000"));
+PlayerPrefs.SetString("kacincikademe"+hangiaraba,"000");
 }
 // Keeps the first two step digits and replaces the last one.
-PlayerPrefs.SetString("kacincikademe"+hangiaraba+"",(PlayerPrefs.GetString("kacincikademe"+hangiaraba+"").Substring(0,2) + (6-(int.Parse(sondegerler[hangiaraba].ToString().Substring(4,2))-int.Parse(kayitlidegerler[hangiaraba].Substring(4,2)))/3).ToString()));
+PlayerPrefs.SetString("kacincikademe"+hangiaraba,(PlayerPrefs.GetString("kacincikademe"+hangiaraba).Substring(0,2) + (6-(int.Parse(sondegerler[hangiaraba].ToString().Substring(4,2))-int.Parse(kayitlidegerler[hangiaraba].Substring(4,2)))/3).ToString()));
 kayitlidegerlerlong = string.Empty;
 for(int i=0;i<17;i++)
     {

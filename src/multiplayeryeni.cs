@@ -165,7 +165,7 @@ public class multiplayeryeni : MonoBehaviour {
 			gelenmesaj = Encoding.UTF8.GetString(data.buffer);
 			// The incoming text must be a plain integer; anything else makes int.Parse throw
 			// inside this callback.
-			velocitytest.Instance.multiplayerarabadeger(int.Parse(gelenmesaj.ToString()));
+			velocitytest.Instance.multiplayerarabadeger(int.Parse(gelenmesaj));
 		
 		}
 	}

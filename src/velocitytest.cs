@@ -625,7 +625,7 @@ public class velocitytest : MonoBehaviour {
             }
             else if (hizdugmesi)
             {
-                rb.AddRelativeForce(Vector3.forward * kullanilanforce * 1 * aracbilgileri[0]);
+                rb.AddRelativeForce(Vector3.forward * kullanilanforce * aracbilgileri[0]);
             }
             else if (nosbasmak)
             {
@@ -833,8 +833,8 @@ public class velocitytest : MonoBehaviour {
         audiosourceler[3].PlayOneShot(trafikkornalar[12], 1);
 
         yield return new WaitForSeconds(0.5f);
-        gameovertexts[2].text = (toplamcombosayisi).ToString();
-        gameovertexts[3].text = ((toplamcombosayisi*15)).ToString();
+        gameovertexts[2].text = toplamcombosayisi.ToString();
+        gameovertexts[3].text = (toplamcombosayisi*15).ToString();
         animasyonlar[6].Play("gameovernearmissduzu");
         audiosourceler[3].PlayOneShot(trafikkornalar[12], 1);
 
@@ -848,7 +848,7 @@ public class velocitytest : MonoBehaviour {
         audiosourceler[3].PlayOneShot(trafikkornalar[12], 1);
         // Money is one per 5 units of distance, plus 15 per near miss, plus 15 per second at high
         // speed. 5000 units, 20 misses and 10 seconds give 1000 + 300 + 150 = 1450.
-        totalmoney = (int)(transform.position.z / 5) + ((int)(toplamcombosayisi*15)) + (int)(highspeedtotal * 15);
+        totalmoney = (int)(transform.position.z / 5) + toplamcombosayisi*15 + (int)(highspeedtotal * 15);
         // The count-up ticks every 0.01 s and adds 1% of the total each tick, so it takes about
         // 100 ticks, roughly one second.
         InvokeRepeating("sayim", 0f, 0.01f);
@@ -937,11 +937,11 @@ public class velocitytest : MonoBehaviour {
         if (gameoversayi<totalmoney/100*99)
         {
             gameoversayi += totalmoney/100;
-            gameovertexts[9].text = ((int)(gameoversayi)).ToString();
+            gameovertexts[9].text = ((int)gameoversayi).ToString();
         }
         else
         {
-            gameovertexts[9].text = ((int)(totalmoney)).ToString();
+            gameovertexts[9].text = ((int)totalmoney).ToString();
             audiosourceler[1].Stop();
             audiosourceler[3].PlayOneShot(trafikkornalar[12], 1);
             // If a rewarded ad is ready, money is not credited yet. The double button then pays 2×
@@ -996,7 +996,7 @@ public class velocitytest : MonoBehaviour {
                 nexticon.SetActive(false);
             }
             
-            gameovertexts[8].text = (totalscore).ToString();
+            gameovertexts[8].text = totalscore.ToString();
             CancelInvoke("sayim");
         }
     }
