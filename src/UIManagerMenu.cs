@@ -1685,7 +1685,7 @@ public class UIManagerMenu : MonoBehaviour {
 	}
 	public void butunarabalariac(){
 		PlayerPrefs.SetString ("hangiarabalaracik", "11111111111111111");
-		for (int i=0; i<17; i++) {
+		for (int i=0; i<kacarabavar; i++) {
 			hangiarabalaracik [i] = 1;
 		}
 	}
